@@ -6,4 +6,3 @@ Console.WriteLine( source.Title );
 foreach ( object item in source.Items() )
     Console.WriteLine( item );
 target.CopyHere( source.Items(), 4 | 16 );
-Console.WriteLine( "Copied to " + target.Title );

@@ -7,7 +7,7 @@ using System.Reflection;
 namespace Shell32
 {
     /// <summary>
-    /// Declares only the members this program calls, matched by dispatch id.
+    /// Declares only the members this program calls.
     /// </summary>
     [DefaultMember("Title")]
     [Guid( "BBCBDE60-C3FF-11CE-8350-444553540000" )]
@@ -26,9 +26,13 @@ namespace Shell32
             get;
         }
 
+        void _VtblGap1_3();
+
         [DispId( 0x60020004 )]
         [return: MarshalAs( UnmanagedType.Interface )]
         FolderItems Items();
+
+        void _VtblGap2_3();
 
         /// <summary>
         /// Only the item and options are declared; the options argument may be omitted.
@@ -49,6 +53,8 @@ namespace Shell32
     [ComImport]
     public interface FolderItems : IEnumerable
     {
+        void _VtblGap1_4();
+
         /// <summary>
         /// DispId -4 is the COM enumerator id, so foreach over the items calls the shell's
         /// enumerator and the custom marshaler wraps it as an IEnumerator.

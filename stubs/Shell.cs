@@ -1,4 +1,4 @@
-// Stand-in for the Windows Shell (Shell.Application), which this machine lacks.
+// Stand-in for the Windows Shell (Shell.Application).
 using System.Collections;
 
 namespace Shell32;
@@ -8,12 +8,15 @@ public class Shell
     public Folder NameSpace( object vDir ) => new DirectoryFolder( new DirectoryInfo( (string)vDir ) );
 }
 
-// vOptions, the Shell's dialog flags, change nothing here.
 public class DirectoryFolder( DirectoryInfo directory ) : Folder, FolderItems
 {
     public string Title => directory.Name;
 
     public FolderItems Items() => this;
+
+    public void _VtblGap1_3() { }
+    public void _VtblGap2_3() { }
+    public void _VtblGap1_4() { }
 
     public IEnumerator GetEnumerator() => directory.GetFileSystemInfos().GetEnumerator();
 
